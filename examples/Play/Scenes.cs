@@ -1,0 +1,91 @@
+// The host's part: the build's scenes, each built in code with the objects its scripts look up.
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The scene list, by the names the scripts load. Every object is a blank placeholder (sprite
+/// renderer, audio source, particle system, animator); the scripts, colliders and buttons are
+/// added where the scripts use them.
+/// </summary>
+public static class Scenes
+{
+    public static void Register()
+    {
+        Engine.scenes["Main"] = BuildMain;
+        Engine.scenes["KitchenCrack"] = BuildKitchenCrack;
+    }
+
+    static void BuildMain()
+    {
+        MainCamera();
+        var main = Placeholder("Main").AddComponent<Main>();
+        main.close_eyes = Placeholder("close_eyes");
+        main.btn = ButtonCalling("btn", main.next);
+        main.rateUs = ButtonCalling("rateUs", main.rateUs1);
+        main.more = ButtonCalling("more", main.moreFun);
+        Placeholders("bgSound", "Drop", "click1", "Gud", "name1", "moveHand", "play");
+    }
+
+    static void BuildKitchenCrack()
+    {
+        MainCamera();
+        var main = Placeholder("Main").AddComponent<kCrack_Main>();
+        main.CrackNext = ButtonCalling("CrackNext", main.click2);
+        Scripted<kCrack_Drag>("machine", 3.5f, -1.5f, true);
+        Placeholders(Numbered("", 1, 7));
+        Placeholders(Numbered("Gud", 1, 7));
+        Placeholders("mover", "hand1", "click", "click1", "weldingSound", "textSound");
+        Hidden(Numbered("hand", 2, 7));
+    }
+
+    static void MainCamera()
+    {
+        var camera = new GameObject("Main Camera");
+        camera.transform.position = new Vector3(0, 0, -10);
+        camera.AddComponent<Camera>();
+    }
+
+    /// <summary>Positions not given lie above the screen, outside every drop zone.</summary>
+    static GameObject Placeholder(string name, float x = 0, float y = 4, bool shown = true)
+    {
+        var o = new GameObject(name);
+        o.transform.position = new Vector3(x, y, 0);
+        o.AddComponent<SpriteRenderer>().enabled = shown;
+        o.AddComponent<AudioSource>();
+        o.AddComponent<ParticleSystem>();
+        o.AddComponent<Animator>();
+        return o;
+    }
+
+    /// <summary>A placeholder with its drag or door script and the BoxCollider the scripts switch for it.</summary>
+    static GameObject Scripted<T>(string name, float x, float y, bool on, bool shown = true, bool animator = true) where T : Component
+    {
+        var o = Placeholder(name, x, y, shown);
+        o.GetComponent<Animator>().enabled = animator;
+        o.AddComponent<T>();
+        (o.GetComponent<BoxCollider>() ?? o.AddComponent<BoxCollider>()).enabled = on;
+        return o;
+    }
+
+    static void Placeholders(params string[] names)
+    {
+        foreach (var name in names) Placeholder(name);
+    }
+
+    static void Hidden(params string[] names)
+    {
+        foreach (var name in names) Placeholder(name, shown: false);
+    }
+
+    static string[] Numbered(string prefix, int first, int last) =>
+        Enumerable.Range(first, last - first + 1).Select(i => prefix + i).ToArray();
+
+    static Button ButtonCalling(string name, Action method, float x = 0, float y = -4)
+    {
+        var button = Placeholder(name, x, y).AddComponent<Button>();
+        button.onClick.AddListener(method);
+        return button;
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using Xunit;
+
+public class KitchenCrackTests
+{
+    [Fact]
+    public void WeldingAllSevenCracksShowsCrackNextWhoseClickLoadsKitchen()
+    {
+        Player.Start("KitchenCrack");
+        Assert.False(Engine.Click("CrackNext"));
+        Player.Drag("machine", 0, 0, 900);
+        Assert.False(Player.Sprite("7").enabled);
+        Assert.False(Player.Sprite("machine").enabled);
+        Player.Click("CrackNext");
+        Engine.Frame();
+        Assert.Equal("Kitchen", Engine.loadedScene);
+    }
+
+    [Fact]
+    public void CracksFadeOnlyInOrder()
+    {
+        Player.Start("KitchenCrack");
+        Player.Drag("machine", 0, 0, 200);
+        Assert.True(Player.Sprite("1").color.a <= 0);
+        Assert.InRange(Player.Sprite("2").color.a, 0.01f, 0.99f);
+        for (int crack = 3; crack <= 7; crack++) Assert.Equal(1, Player.Sprite(crack.ToString()).color.a);
+        Assert.Null(GameObject.Find("CrackNext"));
+    }
+}
