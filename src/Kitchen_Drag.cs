@@ -350,6 +350,8 @@ public class Kitchen_Drag : MonoBehaviour
                                 GameObject.Find("sponch1").GetComponent<BoxCollider2D>().enabled = false;
                                 GameObject.Find("sponch").GetComponent<SpriteRenderer>().enabled = true;
                                 Invoke("placingSponch", 1f);
+                                // Scrubbing is done: the tap handle unlocks.
+                                GameObject.Find("handle").GetComponent<BoxCollider2D>().enabled = true;
                                 // potCount tells which dish is in the sink, so only that dish's
                                 // mud overlay is hidden.
                                 if (GameManager.Instance.potCount == 1)
@@ -405,10 +407,6 @@ public class Kitchen_Drag : MonoBehaviour
                     }
                 }
             }
-            // The tap handle is enabled on any drag of the wet sponge, even outside the zone and
-            // before scrubbing is done.
-            GameObject.Find("handle").GetComponent<BoxCollider2D>().enabled = true;
-
         }
         // Turning on the water runs a timed chain: water layer at 1 s, stream at 2 s, sink bubbles
         // and scene fade at 4 s, and the off handle at 6 s. It runs every drag frame, so each
@@ -765,11 +763,8 @@ public class Kitchen_Drag : MonoBehaviour
         GameObject.Find("closeLeft").GetComponent<BoxCollider>().enabled = false;
         GameObject.Find("glassGreen").GetComponent<BoxCollider>().enabled = true;
         GameManager.Instance.sponch = false;
-        // The later MoveTo on the hand replaces this one, so the hand goes to the sink position
-        // (0.08, -0.32) and not to the right.
         iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(3.42f, -0.41f, 0f)));
         iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0f, 0f, 0f)));
-        iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(0.08f, -0.32f, 0f)));
         iTween.MoveTo(GameObject.Find("closeLeft"), iTween.Hash("position", new Vector3(-4f, 1.55f, 0f), "time", 3f));
     }
     public void next()

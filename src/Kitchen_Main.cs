@@ -16,6 +16,7 @@ public class Kitchen_Main : MonoBehaviour {
 		 
 		KitchenNext.gameObject.SetActive (false);
 		GameManager.Instance.sponch = false;
+		GameManager.Instance.potCount = 0;
 		DorbeVan.HideAddBanner (); 
 	}
 

@@ -15,6 +15,7 @@ public static class Scenes
     {
         Engine.scenes["Main"] = BuildMain;
         Engine.scenes["KitchenCrack"] = BuildKitchenCrack;
+        Engine.scenes["Kitchen"] = BuildKitchen;
     }
 
     static void BuildMain()
@@ -38,6 +39,39 @@ public static class Scenes
         Placeholders(Numbered("Gud", 1, 7));
         Placeholders("mover", "hand1", "click", "click1", "weldingSound", "textSound");
         Hidden(Numbered("hand", 2, 7));
+    }
+
+    static void BuildKitchen()
+    {
+        MainCamera();
+        var main = Placeholder("Kitchen_main").AddComponent<Kitchen_Main>();
+        main.KitchenNext = ButtonCalling("KitchenNext", main.click1);
+        var dishes = new[] { "glass", "cup", "pot", "potCover", "Plate", "glassGreen" };
+        foreach (var dish in dishes) Scripted<Kitchen_Drag>(dish, 3.4f, -0.4f, dish == "glass");
+        foreach (var dish in dishes) Scripted<Kitchen_Drag>(dish + "1", -0.18f, -2.34f, false, shown: false, animator: false);
+        Flat("sponch", -3.61f, -2.71f);
+        Flat("sponch1", -0.26f, -2.63f, shown: false);
+        Flat("shampo", -4.25f, -0.89f);
+        Flat("handle", -1.84f, -2.16f);
+        Flat("handleOff", -1.84f, -2.16f);
+        Scripted<openDoor>("closeRight", -2.39f, 1.55f, false);
+        Scripted<openDoor>("closeLeft", -4f, 1.55f, false);
+        Scripted<openDoor>("closeMirror", 3.09f, -1.09f, false);
+        var muds = new[] { "glassMud", "cupMud", "potMud", "potCoverMud", "plateMud", "glassGreenMud" };
+        Placeholders(muds);
+        Hidden(muds.Select(mud => mud + "1").ToArray());
+        Hidden("liquid1", "sinkBubble", "water", "waterLayer");
+        Placeholder("bubble", shown: false).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+        Placeholders("hand", "water11", "rubing", "click", "click1", "ryling", "tSoundWashing");
+        Placeholders(Numbered("Gud", 1, 3));
+    }
+
+    /// <summary>A washing tool: Kitchen_Drag with a BoxCollider2D, locked at the start.</summary>
+    static void Flat(string name, float x, float y, bool shown = true)
+    {
+        var o = Placeholder(name, x, y, shown);
+        o.AddComponent<Kitchen_Drag>();
+        o.AddComponent<BoxCollider2D>().enabled = false;
     }
 
     static void MainCamera()

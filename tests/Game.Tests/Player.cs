@@ -8,12 +8,14 @@ using Xunit;
 /// <summary>Starts a scene from examples/Play's scene list and plays it with the engine stand-in's pointer.</summary>
 static class Player
 {
+    /// <summary>Loads the scene and runs its first frame, where its scripts start.</summary>
     public static void Start(string scene)
     {
         Engine.output = TextWriter.Null;
         Engine.Reset();
         Scenes.Register();
         Engine.Load(scene);
+        Engine.Frame();
     }
 
     /// <summary>Press, one move to X,Y, then the pointer held still for the given frames, and release.</summary>
