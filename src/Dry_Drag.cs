@@ -301,7 +301,7 @@ public class Dry_Drag : MonoBehaviour
                 {
                     GameObject.Find("glassd1").GetComponent<SpriteRenderer>().enabled = false;
                 }
-                GameObject.Find("glassd2").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("glassd1").GetComponent<SpriteRenderer>().color.a - 0.008f);
+                GameObject.Find("glassd2").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("glassd2").GetComponent<SpriteRenderer>().color.a - 0.008f);
                 if (GameObject.Find("glassd2").GetComponent<SpriteRenderer>().color.a <= 0)
                 {
                     // Finishing steps for the glass. The dryer is parked off to the left at
@@ -445,7 +445,7 @@ public class Dry_Drag : MonoBehaviour
                 GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().color.a - 0.008f);
                 if (GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().color.a <= 0)
                 {
-                    GameObject.Find("potd1").GetComponent<SpriteRenderer>().enabled = false;
+                    GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
                     GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                     iTween.MoveTo(GameObject.Find("dryer"), iTween.Hash("position", new Vector3(-6.46f, -0.44f, 0)));

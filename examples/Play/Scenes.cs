@@ -16,6 +16,7 @@ public static class Scenes
         Engine.scenes["Main"] = BuildMain;
         Engine.scenes["KitchenCrack"] = BuildKitchenCrack;
         Engine.scenes["Kitchen"] = BuildKitchen;
+        Engine.scenes["DryScene"] = BuildDryScene;
     }
 
     static void BuildMain()
@@ -63,6 +64,26 @@ public static class Scenes
         Hidden("liquid1", "sinkBubble", "water", "waterLayer");
         Placeholder("bubble", shown: false).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
         Placeholders("hand", "water11", "rubing", "click", "click1", "ryling", "tSoundWashing");
+        Placeholders(Numbered("Gud", 1, 3));
+    }
+
+    static void BuildDryScene()
+    {
+        MainCamera();
+        var main = Placeholder("Dry_main").AddComponent<Dry_main>();
+        main.dd = ButtonCalling("Button11", main.click3, 3.5f, -4.5f);
+        var items = new[] { "glass", "cup", "glassGreen", "Plate", "pot", "potCover", "frypan", "panCover" };
+        foreach (var item in items) Scripted<Dry_Drag>(item, 3.5f, -2f, item == "glass");
+        foreach (var item in items) Scripted<Dry_Drag>(item + "1", -3.52f, -1.96f, false, shown: false, animator: false);
+        Scripted<Dry_Drag>("dryer", -6.46f, -0.44f, false);
+        Scripted<openDoor1>("closeRight", -2.39f, 1.55f, false);
+        Scripted<openDoor1>("closeLeft", -4f, 1.55f, false);
+        Scripted<openDoor1>("closeMirror", 3.09f, -1.09f, false);
+        foreach (var mark in new[] { "glassd1", "glassd2", "cupd1", "cupd2", "greend1", "plated1", "potd1", "potCoverd1", "frypand1", "panCoverd1" })
+            Placeholder(mark, -3.52f, -1.96f);
+        Placeholder("hand2");
+        Hidden("hand1", "hand3", "hand4", "hand5", "hand6");
+        Placeholders("baskit1", "baskit2", "baskit11", "baskit21", "dryer1", "click", "click1", "ryling", "tPotDry");
         Placeholders(Numbered("Gud", 1, 3));
     }
 
