@@ -11,6 +11,7 @@ public class crack_main : MonoBehaviour {
 	void Start () {
 		Camera.main.aspect = 3f / 2f;
 		GameObject.Find ("tCrackPots").GetComponent<AudioSource> ().Play ();
+		GameManager.Instance.dryerCount = 0;
 		// Hidden at start; the player cannot move on until it is turned on.
 		btn12.gameObject.SetActive (false);
 

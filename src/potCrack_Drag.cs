@@ -179,9 +179,7 @@ public class potCrack_Drag : MonoBehaviour
                 GameObject.Find("k1").GetComponent<Animator>().enabled = false;
                 GameObject.Find("k2").GetComponent<BoxCollider>().enabled = true;
                 GameObject.Find("k2").GetComponent<Animator>().enabled = true;
-                // Finishing k1 opens both k2 and the paste at once.
-                GameObject.Find("paste1").GetComponent<BoxCollider>().enabled = true;
-                GameObject.Find("paste1").GetComponent<Animator>().enabled = true;
+                // Finishing k1 opens k2; the paste waits for k2.
                 Invoke("movek1", 0.2f);
             }
         }
@@ -196,7 +194,9 @@ public class potCrack_Drag : MonoBehaviour
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("k2").GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("k2").GetComponent<Animator>().enabled = false;
-                // k2 enables no further item here. The paste was already opened by the k1 drop.
+                // k2 is the knife's last piece, so it opens the paste.
+                GameObject.Find("paste1").GetComponent<BoxCollider>().enabled = true;
+                GameObject.Find("paste1").GetComponent<Animator>().enabled = true;
                 Invoke("movek2", 0.2f);
             }
         }
@@ -678,8 +678,6 @@ public class potCrack_Drag : MonoBehaviour
         GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
         GameObject.Find("kout1").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("kout2").GetComponent<SpriteRenderer>().enabled = true;
-        // The dryer knife stage fades only kout1 and kout2.
-        GameObject.Find("kout3").GetComponent<SpriteRenderer>().enabled = true;
 
     }
 

@@ -17,6 +17,7 @@ public static class Scenes
         Engine.scenes["KitchenCrack"] = BuildKitchenCrack;
         Engine.scenes["Kitchen"] = BuildKitchen;
         Engine.scenes["DryScene"] = BuildDryScene;
+        Engine.scenes["CrackScene"] = BuildCrackScene;
     }
 
     static void BuildMain()
@@ -84,6 +85,21 @@ public static class Scenes
         Placeholder("hand2");
         Hidden("hand1", "hand3", "hand4", "hand5", "hand6");
         Placeholders("baskit1", "baskit2", "baskit11", "baskit21", "dryer1", "click", "click1", "ryling", "tPotDry");
+        Placeholders(Numbered("Gud", 1, 3));
+    }
+
+    static void BuildCrackScene()
+    {
+        MainCamera();
+        var main = Placeholder("main").AddComponent<crack_main>();
+        main.btn12 = ButtonCalling("btn12", main.click12);
+        foreach (var piece in new[] { "cup1", "cup2", "cup3", "plate1", "plate2", "k1", "k2", "top1", "top2", "top3" })
+            Scripted<potCrack_Drag>(piece, -3, 1, piece == "cup1", animator: piece == "cup1");
+        Scripted<potCrack_Drag>("paste1", 3.8f, 0.5f, false, animator: false);
+        foreach (var ok in new[] { "okCup", "okPlate", "KnifeOk", "okTop" }) Scripted<potCrack_Drag>(ok, -2.1f, 1.5f, false, shown: false);
+        Scripted<potCrack_Drag>("dryer", -9.5f, -0.1f, true);
+        Placeholders("pasteCover", "hand2", "dryer1", "click", "click1", "tCrackPots");
+        Hidden("pasteLayerCup", "pasteLayerCup1", "plateLayerOut", "plateLayerOut1", "kout1", "kout2", "tOut1", "tOut2", "hand3");
         Placeholders(Numbered("Gud", 1, 3));
     }
 

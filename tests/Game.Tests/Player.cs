@@ -8,10 +8,13 @@ using Xunit;
 /// <summary>Starts a scene from examples/Play's scene list and plays it with the engine stand-in's pointer.</summary>
 static class Player
 {
+    /// <summary>Every line the engine printed since the scene started.</summary>
+    public static StringWriter printed;
+
     /// <summary>Loads the scene and runs its first frame, where its scripts start.</summary>
     public static void Start(string scene)
     {
-        Engine.output = TextWriter.Null;
+        Engine.output = printed = new StringWriter();
         Engine.Reset();
         Scenes.Register();
         Engine.Load(scene);

@@ -1,0 +1,72 @@
+using UnityEngine;
+using Xunit;
+
+public class CrackSceneTests
+{
+    static void Place(params string[] pieces)
+    {
+        foreach (var piece in pieces)
+        {
+            Player.Drag(piece, 0.5f, -1);
+            Player.Wait(1);
+        }
+    }
+
+    static void PasteAndDry(string ok)
+    {
+        Player.Drag("paste1", 0.5f, 0.5f);
+        Player.Wait(6);
+        Player.Drag("dryer", 0.5f, -1, 126);
+        Player.Wait(1);
+        Player.Tap(ok, 1);
+        Player.Wait(1);
+    }
+
+    [Fact]
+    public void MendingTheFourPiecesShowsBtn12WhoseClickLoadsDiningScene()
+    {
+        Player.Start("CrackScene");
+        Place("cup1", "cup2", "cup3");
+        PasteAndDry("okCup");
+        Place("plate1", "plate2");
+        PasteAndDry("okPlate");
+        Place("k1", "k2");
+        PasteAndDry("KnifeOk");
+        Assert.Null(GameObject.Find("btn12"));
+        Place("top1", "top2", "top3");
+        PasteAndDry("okTop");
+        Player.Click("btn12");
+        Engine.Frame();
+        Assert.Equal("DiningScene", Engine.loadedScene);
+    }
+
+    [Fact]
+    public void APieceDroppedOutsideTheZoneReturnsAndUnlocksNothing()
+    {
+        Player.Start("CrackScene");
+        var rest = GameObject.Find("cup1").transform.position;
+        Player.Drag("cup1", 2, 2);
+        Player.Wait(1);
+        Assert.Equal(rest, GameObject.Find("cup1").transform.position);
+        Assert.False(Engine.Press("cup2"));
+        Assert.False(Engine.Press("paste1"));
+        Assert.False(Engine.Press("okCup"));
+    }
+
+    [Fact]
+    public void ThePasteWaitsForK2AndTheDriedKnifeLeavesNoPasteShown()
+    {
+        Player.Start("CrackScene");
+        Place("cup1", "cup2", "cup3");
+        PasteAndDry("okCup");
+        Place("plate1", "plate2");
+        PasteAndDry("okPlate");
+        Place("k1");
+        Assert.False(Engine.Press("paste1"));
+        Place("k2");
+        PasteAndDry("KnifeOk");
+        foreach (var layer in new[] { "pasteLayerCup", "pasteLayerCup1", "plateLayerOut", "plateLayerOut1", "kout1", "kout2" })
+            Assert.False(Player.Sprite(layer).enabled, layer + " is still shown");
+        Assert.DoesNotContain("error", Player.printed.ToString());
+    }
+}
