@@ -18,6 +18,7 @@ public static class Scenes
         Engine.scenes["Kitchen"] = BuildKitchen;
         Engine.scenes["DryScene"] = BuildDryScene;
         Engine.scenes["CrackScene"] = BuildCrackScene;
+        Engine.scenes["DiningScene"] = BuildDiningScene;
     }
 
     static void BuildMain()
@@ -101,6 +102,33 @@ public static class Scenes
         Placeholders("pasteCover", "hand2", "dryer1", "click", "click1", "tCrackPots");
         Hidden("pasteLayerCup", "pasteLayerCup1", "plateLayerOut", "plateLayerOut1", "kout1", "kout2", "tOut1", "tOut2", "hand3");
         Placeholders(Numbered("Gud", 1, 3));
+    }
+
+    /// <summary>The plates ride in on the trolley, from 9 units left of where they rest.</summary>
+    static void BuildDiningScene()
+    {
+        MainCamera();
+        var main = Placeholder("main");
+        var dining = main.AddComponent<Dining_Main>();
+        dining.close_eyesGreen = Placeholder("close_eyesGreen");
+        dining.close_eyesBlue = Placeholder("close_eyesBlue");
+        dining.btn1 = ButtonCalling("btn1", dining.click11);
+        var trolly = Placeholder("Trolly", -3.55f - 9, -1.45f);
+        Scripted<Dining_Drag>("oranges", -3, 0.4f, true);
+        Scripted<Dining_Drag>("roll", -2.4f, 0.4f, false);
+        Scripted<Dining_Drag>("Plate1", -3.82f - 9, -0.61f, false).transform.parent = trolly.transform;
+        Scripted<Dining_Drag>("Plate2", -2.43f - 9, -0.64f, false).transform.parent = trolly.transform;
+        Scripted<Dining_Drag>("Spoon1", 0.49f, -2.1f, false);
+        Scripted<Dining_Drag>("Spoon11", 0.49f, -2.1f, false, shown: false);
+        Scripted<Dining_Drag>("Spoon111", 0.49f, -2.1f, false, shown: false);
+        Scripted<Dining_Drag>("Spoon2", 2.94f, -2.02f, false);
+        Scripted<Dining_Drag>("Spoon22", 2.94f, -2.02f, false, shown: false);
+        Placeholder("roll1", 2.94f, -2.02f, shown: false);
+        Placeholder("roll2", 2.94f, -2.02f, shown: false);
+        Hidden("orange1", "orange2", "orange3");
+        Hidden(Numbered("hand", 2, 6));
+        Placeholders("hand1", "click1");
+        Placeholders(Numbered("Gud", 1, 5));
     }
 
     /// <summary>A washing tool: Kitchen_Drag with a BoxCollider2D, locked at the start.</summary>

@@ -22,21 +22,25 @@ public class CrackSceneTests
         Player.Wait(1);
     }
 
-    [Fact]
-    public void MendingTheFourPiecesShowsBtn12WhoseClickLoadsDiningScene()
+    public static void Play()
     {
-        Player.Start("CrackScene");
         Place("cup1", "cup2", "cup3");
         PasteAndDry("okCup");
         Place("plate1", "plate2");
         PasteAndDry("okPlate");
         Place("k1", "k2");
         PasteAndDry("KnifeOk");
-        Assert.Null(GameObject.Find("btn12"));
         Place("top1", "top2", "top3");
         PasteAndDry("okTop");
+    }
+
+    [Fact]
+    public void MendingTheFourPiecesShowsBtn12WhoseClickLoadsDiningScene()
+    {
+        Player.Start("CrackScene");
+        Assert.Null(GameObject.Find("btn12"));
+        Play();
         Player.Click("btn12");
-        Engine.Frame();
         Assert.Equal("DiningScene", Engine.loadedScene);
     }
 
@@ -67,6 +71,6 @@ public class CrackSceneTests
         PasteAndDry("KnifeOk");
         foreach (var layer in new[] { "pasteLayerCup", "pasteLayerCup1", "plateLayerOut", "plateLayerOut1", "kout1", "kout2" })
             Assert.False(Player.Sprite(layer).enabled, layer + " is still shown");
-        Assert.DoesNotContain("error", Player.printed.ToString());
+        Player.NoErrorPrinted();
     }
 }

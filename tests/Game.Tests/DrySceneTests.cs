@@ -6,10 +6,8 @@ public class DrySceneTests
     static readonly string[] Items = { "glass", "cup", "glassGreen", "Plate", "pot", "potCover", "frypan", "panCover" };
     static readonly string[] Doors = { "closeRight", "closeRight", "closeRight", "closeLeft", "closeMirror", "closeMirror", "closeMirror", "closeMirror" };
 
-    [Fact]
-    public void DryingTheEightItemsRaisesButton11WhoseClickLoadsCrackScene()
+    public static void Play()
     {
-        Player.Start("DryScene");
         for (int round = 0; round < 8; round++)
         {
             Player.Drag(Items[round], -3, -2);
@@ -18,6 +16,13 @@ public class DrySceneTests
             Player.Drag(Items[round] + "1", round < 4 ? -3 : 2, round < 4 ? 1.5f : 1);
             Player.Wait(2);
         }
+    }
+
+    [Fact]
+    public void DryingTheEightItemsRaisesButton11WhoseClickLoadsCrackScene()
+    {
+        Player.Start("DryScene");
+        Play();
         foreach (var mark in new[] { "glassd1", "cupd1", "greend1", "plated1", "potd1", "potCoverd1", "frypand1", "panCoverd1" })
             Assert.False(Player.Sprite(mark).enabled, mark + " is still shown");
         Assert.True(Player.Sprite("glassd2").color.a <= 0 && Player.Sprite("cupd2").color.a <= 0);
@@ -25,7 +30,6 @@ public class DrySceneTests
         Assert.Equal(2.49f, button.y, 3);
         Assert.Equal(3.5f, button.x, 3);
         Player.Click("Button11");
-        Engine.Frame();
         Assert.Equal("CrackScene", Engine.loadedScene);
     }
 

@@ -3,16 +3,17 @@ using Xunit;
 
 public class KitchenCrackTests
 {
+    public static void Play() => Player.Drag("machine", 0, 0, 900);
+
     [Fact]
     public void WeldingAllSevenCracksShowsCrackNextWhoseClickLoadsKitchen()
     {
         Player.Start("KitchenCrack");
         Assert.False(Engine.Click("CrackNext"));
-        Player.Drag("machine", 0, 0, 900);
+        Play();
         Assert.False(Player.Sprite("7").enabled);
         Assert.False(Player.Sprite("machine").enabled);
         Player.Click("CrackNext");
-        Engine.Frame();
         Assert.Equal("Kitchen", Engine.loadedScene);
     }
 

@@ -29,16 +29,20 @@ public class KitchenTests
         Player.Wait(2);
     }
 
+    public static void Play()
+    {
+        for (int round = 0; round < 6; round++) Wash(round);
+    }
+
     [Fact]
     public void WashingTheSixDishesShowsKitchenNextWhoseClickLoadsDryScene()
     {
         Player.Start("Kitchen");
         Assert.Null(GameObject.Find("KitchenNext"));
-        for (int round = 0; round < 6; round++) Wash(round);
+        Play();
         Assert.False(Player.Sprite("glassGreenMud1").enabled);
         Assert.Equal(0.35f, GameObject.Find("glassGreen1").transform.localScale.x, 3);
         Player.Click("KitchenNext");
-        Engine.Frame();
         Assert.Equal("DryScene", Engine.loadedScene);
     }
 
@@ -66,7 +70,7 @@ public class KitchenTests
     public void AKitchenLoadedAfterAFinishedOneStartsAtItsFirstRound()
     {
         Player.Start("Kitchen");
-        for (int round = 0; round < 6; round++) Wash(round);
+        Play();
         Engine.Load("Kitchen");
         Scrub("glass");
         Assert.False(Player.Sprite("glassMud1").enabled);

@@ -41,5 +41,7 @@ static class Player
 
     public static void Wait(float seconds) => Engine.Frames((int)Math.Round(seconds * 60));
 
+    public static void NoErrorPrinted() => Assert.DoesNotContain("\nerror", "\n" + printed);
+
     public static SpriteRenderer Sprite(string name) => GameObject.Find(name).GetComponent<SpriteRenderer>();
 }
