@@ -22,7 +22,7 @@ public class CrackSceneTests
         Player.Wait(1);
     }
 
-    public static void Play()
+    internal static void Play()
     {
         Place("cup1", "cup2", "cup3");
         PasteAndDry("okCup");

@@ -3,7 +3,7 @@ using Xunit;
 
 public class DiningSceneTests
 {
-    public static void Play()
+    internal static void Play()
     {
         Player.Wait(5);
         Player.Drag("oranges", -3, -1);

@@ -6,7 +6,7 @@ public class DrySceneTests
     static readonly string[] Items = { "glass", "cup", "glassGreen", "Plate", "pot", "potCover", "frypan", "panCover" };
     static readonly string[] Doors = { "closeRight", "closeRight", "closeRight", "closeLeft", "closeMirror", "closeMirror", "closeMirror", "closeMirror" };
 
-    public static void Play()
+    internal static void Play()
     {
         for (int round = 0; round < 8; round++)
         {

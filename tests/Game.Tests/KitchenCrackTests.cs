@@ -3,7 +3,7 @@ using Xunit;
 
 public class KitchenCrackTests
 {
-    public static void Play() => Player.Drag("machine", 0, 0, 900);
+    internal static void Play() => Player.Drag("machine", 0, 0, 900);
 
     [Fact]
     public void WeldingAllSevenCracksShowsCrackNextWhoseClickLoadsKitchen()

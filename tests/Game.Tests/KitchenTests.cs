@@ -29,7 +29,7 @@ public class KitchenTests
         Player.Wait(2);
     }
 
-    public static void Play()
+    internal static void Play()
     {
         for (int round = 0; round < 6; round++) Wash(round);
     }
