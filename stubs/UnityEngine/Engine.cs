@@ -231,10 +231,12 @@ namespace UnityEngine
 
         static void EndBlock()
         {
-            var block = pending.Select((line, i) => (line, i))
-                .Where(p => p.i == 0 || pending[p.i - 1] != p.line)
-                .Select(p => { int n = pending.Skip(p.i).TakeWhile(l => l == p.line).Count(); return n > 1 ? p.line + " (x" + n + ")" : p.line; })
-                .ToList();
+            var block = new List<string>();
+            for (int i = 0, n; i < pending.Count; i += n)
+            {
+                for (n = 1; i + n < pending.Count && pending[i + n] == pending[i]; n++) { }
+                block.Add(n > 1 ? pending[i] + " (x" + n + ")" : pending[i]);
+            }
             pending.Clear();
             if (block.Count > 0 && lastBlock != null && block.SequenceEqual(lastBlock)) { repeats++; return; }
             EndRun();
