@@ -16,7 +16,6 @@ public class Dining_Main : MonoBehaviour {
 		// Stays hidden until spoon22Back in Dining_Drag shows it.
 		btn1.gameObject.SetActive (false);
 		Camera.main.aspect = 1.5f;
-		GameManager.Instance.eating1 = 0;
 		iTween.MoveTo(GameObject.Find("Trolly"),iTween.Hash("position",new Vector3(-3.55f,-1.45f,0),"time",5));
 		// The hand1 hint starts moving after 2 s, while the 5 s trolley slide is still running.
 		Invoke ("handShow",2f);

@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The game's state shared by every scene: one instance for the whole run. Each scene controller's
-/// Start sets its own scene's counter back to 0, so the game can be played again from the title.
+/// The game's state shared by every scene: one instance for the whole run. The Kitchen, DryScene and
+/// CrackScene controllers set their counter back to 0 in Start, so the game can be played again from
+/// the title; eating1 needs no reset, as Spoon1's bite sets it before anything reads it.
 /// </summary>
 public class GameManager {
 	public static readonly GameManager Instance = new GameManager ();

@@ -181,7 +181,7 @@ public static class Scenes
     static string[] Numbered(string prefix, int first, int last) =>
         Enumerable.Range(first, last - first + 1).Select(i => prefix + i).ToArray();
 
-    static Button ButtonCalling(string name, Action method, float x = 0, float y = -4)
+    static Button ButtonCalling(string name, Action method, float x = 0, float y = -2.5f)
     {
         var button = Placeholder(name, x, y).AddComponent<Button>();
         button.onClick.AddListener(method);

@@ -88,8 +88,8 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Reaches one object only: active, with an enabled BoxCollider or BoxCollider2D, in the frame
-        /// that the press takes (after the behaviours not yet started have started).
+        /// Reaches one object only: active, inside the main camera's view, with an enabled BoxCollider or
+        /// BoxCollider2D, in the frame that the press takes (after the behaviours not yet started have started).
         /// </summary>
         public static bool Press(string name)
         {
@@ -111,7 +111,7 @@ namespace UnityEngine
             Frame();
         }
 
-        /// <summary>A UI click on the named button, only while it is active; it takes one frame.</summary>
+        /// <summary>A UI click on the named button, only while it is active and inside the view; it takes one frame.</summary>
         public static bool Click(string name)
         {
             clicking = name;
@@ -125,7 +125,7 @@ namespace UnityEngine
             if (pressing != null)
             {
                 held = GameObject.Find(pressing);
-                if (held != null && !Touchable(held)) held = null;
+                if (held != null && !(Touchable(held) && InView(held))) held = null;
                 if (held != null)
                 {
                     Input.mousePosition = Camera.main.WorldToScreenPoint(held.transform.position);
@@ -143,7 +143,7 @@ namespace UnityEngine
             releasing = false;
             var button = clicking == null ? null : GameObject.Find(clicking)?.GetComponent<Button>();
             clicking = null;
-            if (button == null) return;
+            if (button == null || !InView(button.gameObject)) return;
             clicked = true;
             try { button.onClick.Invoke(); }
             catch (Exception e) { Error(button.name + " click", e); }
@@ -151,6 +151,13 @@ namespace UnityEngine
 
         static bool Touchable(GameObject o) => o.activeInHierarchy
             && (o.GetComponent<BoxCollider>()?.enabled == true || o.GetComponent<BoxCollider2D>()?.enabled == true);
+
+        /// <summary>A finger reaches only what is on the screen.</summary>
+        static bool InView(GameObject o)
+        {
+            var p = Camera.main.WorldToScreenPoint(o.transform.position);
+            return p.x >= 0 && p.x <= Camera.Width && p.y >= 0 && p.y <= Camera.Height;
+        }
 
         static List<MonoBehaviour> Behaviours() =>
             objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();

@@ -43,7 +43,8 @@ namespace UnityEngine
     /// <summary>Orthographic, size 3.2, 960 x 640 pixels.</summary>
     public class Camera : Behaviour
     {
-        const float Size = 3.2f, Width = 960, Height = 640;
+        const float Size = 3.2f;
+        internal const float Width = 960, Height = 640;
         public static Camera main => Engine.Live<Camera>();
         public float aspect { get; set; } = Width / Height;
 

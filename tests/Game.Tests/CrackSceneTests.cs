@@ -45,9 +45,10 @@ public class CrackSceneTests
     }
 
     [Fact]
-    public void APieceDroppedOutsideTheZoneReturnsAndUnlocksNothing()
+    public void TheOffScreenDryerAndAPieceDroppedOutsideTheZoneUnlockNothing()
     {
         Player.Start("CrackScene");
+        Assert.False(Engine.Press("dryer"));
         var rest = GameObject.Find("cup1").transform.position;
         Player.Drag("cup1", 2, 2);
         Player.Wait(1);

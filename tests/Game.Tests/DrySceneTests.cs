@@ -11,6 +11,7 @@ public class DrySceneTests
         for (int round = 0; round < 8; round++)
         {
             Player.Drag(Items[round], -3, -2);
+            Player.Wait(1);
             Player.Drag("dryer", -2.5f, -0.5f, 130);
             Player.Tap(Doors[round]);
             Player.Drag(Items[round] + "1", round < 4 ? -3 : 2, round < 4 ? 1.5f : 1);
@@ -34,9 +35,11 @@ public class DrySceneTests
     }
 
     [Fact]
-    public void TheDryerWaitsForAnItemOnTheSpotAndTheGlassIsDryOnlyWhenItsMarksAreGone()
+    public void Button11AndTheDryerWaitOffScreenAndTheGlassIsDryOnlyWhenItsMarksAreGone()
     {
         Player.Start("DryScene");
+        Assert.False(Engine.Click("Button11"));
+        Assert.Equal("DryScene", Engine.loadedScene);
         var rest = GameObject.Find("glass").transform.position;
         Player.Drag("glass", 0, 0);
         Player.Wait(1);
@@ -44,6 +47,8 @@ public class DrySceneTests
         Assert.False(Engine.Press("dryer"));
 
         Player.Drag("glass", -3, -2);
+        Assert.False(Engine.Press("dryer"));
+        Player.Wait(1);
         Assert.True(Engine.Press("dryer"));
         Engine.Move(-2.5f, -0.5f);
         for (int frame = 0; frame < 200 && !Player.Sprite("glass1").enabled; frame++) Engine.Frame();
