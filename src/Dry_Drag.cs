@@ -302,14 +302,13 @@ public class Dry_Drag : MonoBehaviour
                     GameObject.Find("glassd1").GetComponent<SpriteRenderer>().enabled = false;
                 }
                 GameObject.Find("glassd2").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("glassd2").GetComponent<SpriteRenderer>().color.a - 0.008f);
-                if (GameObject.Find("glassd2").GetComponent<SpriteRenderer>().color.a <= 0)
+                if (GameObject.Find("glassd2").GetComponent<SpriteRenderer>().color.a <= 0 && GameObject.Find("glass").GetComponent<SpriteRenderer>().enabled)
                 {
                     // Finishing steps for the glass. The dryer is parked off to the left at
                     // (-6.46, -0.44), and the wet sprite is swapped for its dry counterpart,
                     // glass1, which is the object dragged into the cupboard next. The cupboard
-                    // door's collider is switched on. The alpha check stays true on every later
-                    // frame, so these steps, the sound and the particles rerun on each frame the
-                    // dryer is still being dragged.
+                    // door's collider is switched on. They run once: the wet glass they hide
+                    // is part of the check.
                     iTween.MoveTo(GameObject.Find("dryer"), iTween.Hash("position", new Vector3(-6.46f, -0.44f, 0)));
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
                     GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
@@ -345,7 +344,7 @@ public class Dry_Drag : MonoBehaviour
                 GameObject.Find("cupd2").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("cupd2").GetComponent<SpriteRenderer>().color.a - 0.008f);
                 // The cup has two marks, and the finishing steps are keyed to the second one.
                 // cupd2 must therefore fade fully as well.
-                if (GameObject.Find("cupd2").GetComponent<SpriteRenderer>().color.a <= 0)
+                if (GameObject.Find("cupd2").GetComponent<SpriteRenderer>().color.a <= 0 && GameObject.Find("cup").GetComponent<SpriteRenderer>().enabled)
                 {
                     iTween.MoveTo(GameObject.Find("dryer"), iTween.Hash("position", new Vector3(-6.46f, -0.44f, 0)));
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -369,7 +368,7 @@ public class Dry_Drag : MonoBehaviour
                     GameObject.Find("dryer1").GetComponent<AudioSource>().Play();
                 }
                 GameObject.Find("greend1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("greend1").GetComponent<SpriteRenderer>().color.a - 0.008f);
-                if (GameObject.Find("greend1").GetComponent<SpriteRenderer>().color.a <= 0)
+                if (GameObject.Find("greend1").GetComponent<SpriteRenderer>().color.a <= 0 && GameObject.Find("glassGreen").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("greend1").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -395,7 +394,7 @@ public class Dry_Drag : MonoBehaviour
                     GameObject.Find("dryer1").GetComponent<AudioSource>().Play();
                 }
                 GameObject.Find("plated1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("plated1").GetComponent<SpriteRenderer>().color.a - 0.008f);
-                if (GameObject.Find("plated1").GetComponent<SpriteRenderer>().color.a <= 0)
+                if (GameObject.Find("plated1").GetComponent<SpriteRenderer>().color.a <= 0 && GameObject.Find("Plate").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("plated1").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -419,7 +418,7 @@ public class Dry_Drag : MonoBehaviour
                     GameObject.Find("dryer1").GetComponent<AudioSource>().Play();
                 }
                 GameObject.Find("potd1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("potd1").GetComponent<SpriteRenderer>().color.a - 0.008f);
-                if (GameObject.Find("potd1").GetComponent<SpriteRenderer>().color.a <= 0)
+                if (GameObject.Find("potd1").GetComponent<SpriteRenderer>().color.a <= 0 && GameObject.Find("pot").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("potd1").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -443,7 +442,7 @@ public class Dry_Drag : MonoBehaviour
                     GameObject.Find("dryer1").GetComponent<AudioSource>().Play();
                 }
                 GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().color.a - 0.008f);
-                if (GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().color.a <= 0)
+                if (GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().color.a <= 0 && GameObject.Find("potCover").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("potCoverd1").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -466,7 +465,7 @@ public class Dry_Drag : MonoBehaviour
                     GameObject.Find("dryer1").GetComponent<AudioSource>().Play();
                 }
                 GameObject.Find("frypand1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("frypand1").GetComponent<SpriteRenderer>().color.a - 0.008f);
-                if (GameObject.Find("frypand1").GetComponent<SpriteRenderer>().color.a <= 0)
+                if (GameObject.Find("frypand1").GetComponent<SpriteRenderer>().color.a <= 0 && GameObject.Find("frypan").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("frypand1").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -489,7 +488,7 @@ public class Dry_Drag : MonoBehaviour
                     GameObject.Find("dryer1").GetComponent<AudioSource>().Play();
                 }
                 GameObject.Find("panCoverd1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("panCoverd1").GetComponent<SpriteRenderer>().color.a - 0.008f);
-                if (GameObject.Find("panCoverd1").GetComponent<SpriteRenderer>().color.a <= 0)
+                if (GameObject.Find("panCoverd1").GetComponent<SpriteRenderer>().color.a <= 0 && GameObject.Find("panCover").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("panCoverd1").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -710,11 +709,10 @@ public class Dry_Drag : MonoBehaviour
     }
 
     /// <summary>
-    /// Every release puts the object back where the press began, wherever it was dropped. After a
-    /// drop that counted, the iTween move already started keeps writing the position on the
-    /// following frames, so the item still ends up in its slot. A drop outside every zone simply
-    /// sends the item home. The same holds for the dryer, which is then carried on toward its
-    /// parking spot.
+    /// A release puts the object back where the press began unless its drop counted; then the
+    /// iTween move already started carries the item to its slot. A drop outside every zone simply
+    /// sends the item home. The dryer, which clears no isDrag, always goes back and is then carried
+    /// on toward its parking spot.
     /// </summary>
     void OnMouseUp()
     {
@@ -723,7 +721,10 @@ public class Dry_Drag : MonoBehaviour
         {
             ActionUpEvent();
         }
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        if (isDrag)
+        {
+            gameObject.transform.position = GameManager.Instance.is_old_position;
+        }
     }
     /// <summary>
     /// These helpers run one second after a shelf drop and start the next round. Each one closes a
@@ -756,7 +757,7 @@ public class Dry_Drag : MonoBehaviour
     public void potCover()
     {
         GameObject.Find("hand5").GetComponent<SpriteRenderer>().enabled = false;
-        GameObject.Find("closeMirror").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("closeMirror").GetComponent<BoxCollider>().enabled = false;
         GameObject.Find("potCover").GetComponent<BoxCollider>().enabled = true;
         GameManager.Instance.sponch = false;
         // closeMirror slides shut to (3.09, -1.09) over 3 seconds.
@@ -781,7 +782,7 @@ public class Dry_Drag : MonoBehaviour
     public void frypan1()
     {
         GameObject.Find("hand4").GetComponent<SpriteRenderer>().enabled = false;
-        GameObject.Find("closeLeft").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("closeMirror").GetComponent<BoxCollider>().enabled = false;
         GameObject.Find("frypan").GetComponent<BoxCollider>().enabled = true;
         GameManager.Instance.sponch = false;
         iTween.MoveTo(GameObject.Find("closeMirror"), iTween.Hash("position", new Vector3(3.09f, -1.09f, 0), "time", 3f));
@@ -791,7 +792,8 @@ public class Dry_Drag : MonoBehaviour
         GameObject.Find("hand4").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("hand1").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("closeMirror").GetComponent<BoxCollider>().enabled = false;
-        GameObject.Find("panCover").GetComponent<BoxCollider>().enabled = true;
+        // Unlocks the wet panCover only while it still waits in its basket, not after it is dried.
+        GameObject.Find("panCover").GetComponent<BoxCollider>().enabled = GameObject.Find("panCover").GetComponent<SpriteRenderer>().enabled;
         GameManager.Instance.sponch = false;
         iTween.MoveTo(GameObject.Find("closeMirror"), iTween.Hash("position", new Vector3(3.09f, -1.09f, 0), "time", 3f));
     }

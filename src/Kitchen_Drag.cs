@@ -409,19 +409,20 @@ public class Kitchen_Drag : MonoBehaviour
             }
         }
         // Turning on the water runs a timed chain: water layer at 1 s, stream at 2 s, sink bubbles
-        // and scene fade at 4 s, and the off handle at 6 s. It runs every drag frame, so each
-        // frame queues another set of Invokes.
-        if (gameObject.transform.name == "handle")
+        // and scene fade at 4 s, and the off handle at 6 s. It is queued once per press.
+        if (gameObject.transform.name == "handle" && isDrag)
         {
+            isDrag = false;
             Invoke("waterLayer", 1f);
             Invoke("water", 2f);
             Invoke("waterBubble", 4f);
             Invoke("waterOff", 6f);
         }
         // Turning off reverses the sequence: bubbles gone at 1 s, layer and sound at 2 s, stream
-        // at 3 s, where the hand moves to the cupboard.
-        if (gameObject.transform.name == "handleOff")
+        // at 3 s, where the hand moves to the cupboard. It is queued once per press.
+        if (gameObject.transform.name == "handleOff" && isDrag)
         {
+            isDrag = false;
             Invoke("waterBubble1", 1);
             Invoke("waterLayer1", 2);
             Invoke("water1", 3);
@@ -597,9 +598,12 @@ public class Kitchen_Drag : MonoBehaviour
         {
             ActionUpEvent();
         }
-        // Every release snaps the object back to where it was grabbed; items that reached a target
-        // are moved by iTween afterwards, and that tween carries them to the final spot.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        // A release snaps the object back to where it was grabbed unless it reached a target; those
+        // stay, and the iTween move started there carries them to the final spot.
+        if (isDrag)
+        {
+            gameObject.transform.position = GameManager.Instance.is_old_position;
+        }
     }
     public void waterLayer()
     {

@@ -63,10 +63,13 @@ public class kCrack_Drag : MonoBehaviour
 		GameObject.Find ("1").GetComponent <SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("1").GetComponent <SpriteRenderer> ().color.a - 0.008f);
 			if (GameObject.Find ("1").GetComponent <SpriteRenderer> ().color.a <= 0)
 			{
-				GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
-				GameObject.Find ("Gud1").GetComponent <ParticleSystem> ().Play();
-			GameObject.Find ("hand1").GetComponent <SpriteRenderer> ().enabled = false;
-			GameObject.Find ("hand2").GetComponent <SpriteRenderer> ().enabled = true;
+				// The click, the sparks and the hands change once: while hand1 still points at "1".
+				if (GameObject.Find ("hand1").GetComponent <SpriteRenderer> ().enabled) {
+					GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
+					GameObject.Find ("Gud1").GetComponent <ParticleSystem> ().Play();
+					GameObject.Find ("hand1").GetComponent <SpriteRenderer> ().enabled = false;
+					GameObject.Find ("hand2").GetComponent <SpriteRenderer> ().enabled = true;
+				}
 			// Set on every drag event once "1" is gone, which lets the next crack start fading.
 			GameManager.Instance.used2 = true; 
 			}
@@ -78,10 +81,12 @@ public class kCrack_Drag : MonoBehaviour
 				GameObject.Find ("2").GetComponent <SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("2").GetComponent <SpriteRenderer> ().color.a - 0.008f);
 				if (GameObject.Find ("2").GetComponent <SpriteRenderer> ().color.a <= 0)
 				{
-					GameObject.Find ("Gud1").GetComponent <ParticleSystem> ().Stop();
-					GameObject.Find ("Gud2").GetComponent <ParticleSystem> ().Play();
-					GameObject.Find ("hand2").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("hand3").GetComponent <SpriteRenderer> ().enabled = true;
+					if (GameObject.Find ("hand2").GetComponent <SpriteRenderer> ().enabled) {
+						GameObject.Find ("Gud1").GetComponent <ParticleSystem> ().Stop();
+						GameObject.Find ("Gud2").GetComponent <ParticleSystem> ().Play();
+						GameObject.Find ("hand2").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("hand3").GetComponent <SpriteRenderer> ().enabled = true;
+					}
 					GameManager.Instance.used3 = true; 
 				}
 			}
@@ -91,10 +96,12 @@ public class kCrack_Drag : MonoBehaviour
 				GameObject.Find ("3").GetComponent <SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("3").GetComponent <SpriteRenderer> ().color.a - 0.008f);
 				if (GameObject.Find ("3").GetComponent <SpriteRenderer> ().color.a <= 0)
 				{
-					GameObject.Find ("Gud2").GetComponent <ParticleSystem> ().Stop();
-					GameObject.Find ("Gud3").GetComponent <ParticleSystem> ().Play();
-					GameObject.Find ("hand3").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("hand4").GetComponent <SpriteRenderer> ().enabled = true;
+					if (GameObject.Find ("hand3").GetComponent <SpriteRenderer> ().enabled) {
+						GameObject.Find ("Gud2").GetComponent <ParticleSystem> ().Stop();
+						GameObject.Find ("Gud3").GetComponent <ParticleSystem> ().Play();
+						GameObject.Find ("hand3").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("hand4").GetComponent <SpriteRenderer> ().enabled = true;
+					}
 					GameManager.Instance.used4 = true; 
 				}
 			}
@@ -104,10 +111,12 @@ public class kCrack_Drag : MonoBehaviour
 				GameObject.Find ("4").GetComponent <SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("4").GetComponent <SpriteRenderer> ().color.a - 0.008f);
 				if (GameObject.Find ("4").GetComponent <SpriteRenderer> ().color.a <= 0)
 				{
-					GameObject.Find ("Gud3").GetComponent <ParticleSystem> ().Stop();
-					GameObject.Find ("Gud4").GetComponent <ParticleSystem> ().Play();
-					GameObject.Find ("hand4").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("hand5").GetComponent <SpriteRenderer> ().enabled = true;
+					if (GameObject.Find ("hand4").GetComponent <SpriteRenderer> ().enabled) {
+						GameObject.Find ("Gud3").GetComponent <ParticleSystem> ().Stop();
+						GameObject.Find ("Gud4").GetComponent <ParticleSystem> ().Play();
+						GameObject.Find ("hand4").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("hand5").GetComponent <SpriteRenderer> ().enabled = true;
+					}
 					GameManager.Instance.used5 = true; 
 				}
 			}
@@ -117,11 +126,13 @@ public class kCrack_Drag : MonoBehaviour
 				GameObject.Find ("5").GetComponent <SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("5").GetComponent <SpriteRenderer> ().color.a - 0.008f);
 				if (GameObject.Find ("5").GetComponent <SpriteRenderer> ().color.a <= 0)
 				{
-					GameObject.Find ("Gud4").GetComponent <ParticleSystem> ().Stop();
-					GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
-					GameObject.Find ("Gud5").GetComponent <ParticleSystem> ().Play();
-					GameObject.Find ("hand5").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("hand6").GetComponent <SpriteRenderer> ().enabled = true;
+					if (GameObject.Find ("hand5").GetComponent <SpriteRenderer> ().enabled) {
+						GameObject.Find ("Gud4").GetComponent <ParticleSystem> ().Stop();
+						GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
+						GameObject.Find ("Gud5").GetComponent <ParticleSystem> ().Play();
+						GameObject.Find ("hand5").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("hand6").GetComponent <SpriteRenderer> ().enabled = true;
+					}
 					GameManager.Instance.used6 = true; 
 				}
 			}
@@ -131,11 +142,13 @@ public class kCrack_Drag : MonoBehaviour
 				GameObject.Find ("6").GetComponent <SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("6").GetComponent <SpriteRenderer> ().color.a - 0.008f);
 				if (GameObject.Find ("6").GetComponent <SpriteRenderer> ().color.a <= 0)
 				{
-					GameObject.Find ("Gud5").GetComponent <ParticleSystem> ().Stop();
-					GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
-					GameObject.Find ("Gud6").GetComponent <ParticleSystem> ().Play();
-					GameObject.Find ("hand6").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("hand7").GetComponent <SpriteRenderer> ().enabled = true;
+					if (GameObject.Find ("hand6").GetComponent <SpriteRenderer> ().enabled) {
+						GameObject.Find ("Gud5").GetComponent <ParticleSystem> ().Stop();
+						GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
+						GameObject.Find ("Gud6").GetComponent <ParticleSystem> ().Play();
+						GameObject.Find ("hand6").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("hand7").GetComponent <SpriteRenderer> ().enabled = true;
+					}
 					GameManager.Instance.used7 = true; 
 				}
 			}
@@ -147,20 +160,22 @@ public class kCrack_Drag : MonoBehaviour
 				GameObject.Find ("7").GetComponent <SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("7").GetComponent <SpriteRenderer> ().color.a - 0.008f);
 				if (GameObject.Find ("7").GetComponent <SpriteRenderer> ().color.a <= 0)
 				{
-					GameObject.Find ("Gud6").GetComponent <ParticleSystem> ().Stop();
-					GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
-					GameObject.Find ("Gud7").GetComponent <ParticleSystem> ().Play();
-					GameObject.Find ("hand7").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("machine").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("mover").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("1").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("2").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("3").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("4").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("5").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("6").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("7").GetComponent <SpriteRenderer> ().enabled = false;
-					GameObject.Find ("Main").GetComponent <kCrack_Main> ().CrackNext.gameObject.SetActive (true);
+					if (GameObject.Find ("hand7").GetComponent <SpriteRenderer> ().enabled) {
+						GameObject.Find ("Gud6").GetComponent <ParticleSystem> ().Stop();
+						GameObject.Find ("click1").GetComponent<AudioSource> ().Play ();
+						GameObject.Find ("Gud7").GetComponent <ParticleSystem> ().Play();
+						GameObject.Find ("hand7").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("machine").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("mover").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("1").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("2").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("3").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("4").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("5").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("6").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("7").GetComponent <SpriteRenderer> ().enabled = false;
+						GameObject.Find ("Main").GetComponent <kCrack_Main> ().CrackNext.gameObject.SetActive (true);
+					}
 				}
 			}
 		}

@@ -140,6 +140,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && isDrag)
             {
+                isDrag = false;
                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("plate1").GetComponent<BoxCollider>().enabled = false;
@@ -157,6 +158,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && isDrag)
             {
+                isDrag = false;
                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("plate2").GetComponent<BoxCollider>().enabled = false;
@@ -173,6 +175,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && isDrag)
             {
+                isDrag = false;
                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("k1").GetComponent<BoxCollider>().enabled = false;
@@ -190,6 +193,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && isDrag)
             {
+                isDrag = false;
                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("k2").GetComponent<BoxCollider>().enabled = false;
@@ -207,6 +211,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && isDrag)
             {
+                isDrag = false;
                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("top1").GetComponent<BoxCollider>().enabled = false;
@@ -222,6 +227,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && isDrag)
             {
+                isDrag = false;
                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("top2").GetComponent<BoxCollider>().enabled = false;
@@ -238,6 +244,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && isDrag)
             {
+                isDrag = false;
                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("top3").GetComponent<BoxCollider>().enabled = false;
@@ -332,9 +339,9 @@ public class potCrack_Drag : MonoBehaviour
         }
 
 
-        // These are separate ifs, not else-if, in ascending dryerCount order. When one stage sets
-        // dryerCount to the next value, the next stage's block also runs in the same call and
-        // fades its layers by one step.
+        // These are separate ifs, not else-if, in ascending dryerCount order. A stage dries only
+        // while its last paste layer is shown, so when one stage sets dryerCount to the next value,
+        // the next stage waits for its own paste, even with the dryer still held in the zone.
         if (gameObject.transform.name == "dryer")
         {
             GameObject.Find("click").GetComponent<AudioSource>().Play();
@@ -347,7 +354,7 @@ public class potCrack_Drag : MonoBehaviour
             {
                 // The dryer zone test uses no isDrag, so drying continues for as long as the dryer
                 // is held in the zone.
-                if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0)
+                if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && GameObject.Find("pasteLayerCup").GetComponent<SpriteRenderer>().enabled)
                 {
                     // The alpha drops by 0.008 on every drag frame while the dryer is inside the
                     // zone. From a full alpha of 1 that is about 125 frames (1 / 0.008). RGB is
@@ -381,8 +388,7 @@ public class potCrack_Drag : MonoBehaviour
                         GameObject.Find("okCup").GetComponent<SpriteRenderer>().enabled = true;
                         // The ok item takes input only after its stage is dried.
                         GameObject.Find("okCup").GetComponent<BoxCollider>().enabled = true;
-                        // Advances to the plate stage. With the separate ifs below, the plate
-                        // block runs in this same call.
+                        // Advances to the plate stage, which dries once its paste is shown.
                         GameManager.Instance.dryerCount = 1;
 
                     }
@@ -391,7 +397,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (GameManager.Instance.dryerCount == 1)
             {
-                if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0)
+                if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && GameObject.Find("plateLayerOut1").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("plateLayerOut").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, GameObject.Find("plateLayerOut").GetComponent<SpriteRenderer>().color.a - 0.008f);
 
@@ -421,7 +427,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (GameManager.Instance.dryerCount == 2)
             {
-                if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0)
+                if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && GameObject.Find("kout2").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("kout1").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, GameObject.Find("kout1").GetComponent<SpriteRenderer>().color.a - 0.008f);
 
@@ -451,7 +457,7 @@ public class potCrack_Drag : MonoBehaviour
 
             if (GameManager.Instance.dryerCount == 3)
             {
-                if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0)
+                if (gameObject.transform.position.x > -0.22f && gameObject.transform.position.x < 1.2f && gameObject.transform.position.y > -2f && gameObject.transform.position.y < 0 && GameObject.Find("tOut2").GetComponent<SpriteRenderer>().enabled)
                 {
                     GameObject.Find("tOut1").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, GameObject.Find("tOut1").GetComponent<SpriteRenderer>().color.a - 0.008f);
 
@@ -476,9 +482,8 @@ public class potCrack_Drag : MonoBehaviour
                         GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = true;
                         GameObject.Find("okTop").GetComponent<SpriteRenderer>().enabled = true;
                         GameObject.Find("okTop").GetComponent<BoxCollider>().enabled = true;
-                        // dryerCount stays at 3 after the top stage, so no further stage block
-                        // matches.
-                        GameManager.Instance.dryerCount = 3;
+                        // dryerCount goes past the top stage, so no stage block matches any more.
+                        GameManager.Instance.dryerCount = 4;
                     }
 
                 }
@@ -494,6 +499,7 @@ public class potCrack_Drag : MonoBehaviour
             // Slides the finished cup aside to its resting spot.
             iTween.MoveTo(GameObject.Find("okCup"), iTween.Hash("position", new Vector3(-2.1f, -1.6f, 0)));
             GameObject.Find("okCup").GetComponent<BoxCollider>().enabled = false;
+            isDrag = false;
             GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("hand2").GetComponent<SpriteRenderer>().enabled = true;
             // Opens the plate stage by letting plate1 be dragged.
@@ -507,6 +513,9 @@ public class potCrack_Drag : MonoBehaviour
             GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             iTween.MoveTo(GameObject.Find("okPlate"), iTween.Hash("position", new Vector3(-2.1f, -1.3f, 0)));
             GameObject.Find("okPlate").GetComponent<BoxCollider>().enabled = false;
+            isDrag = false;
+            GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("hand2").GetComponent<SpriteRenderer>().enabled = true;
             // Opens the knife stage.
             GameObject.Find("k1").GetComponent<BoxCollider>().enabled = true;
             GameObject.Find("k1").GetComponent<Animator>().enabled = true;
@@ -517,6 +526,9 @@ public class potCrack_Drag : MonoBehaviour
             GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             iTween.MoveTo(GameObject.Find("KnifeOk"), iTween.Hash("position", new Vector3(-2.1f, -1.3f, 0)));
             GameObject.Find("KnifeOk").GetComponent<BoxCollider>().enabled = false;
+            isDrag = false;
+            GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("hand2").GetComponent<SpriteRenderer>().enabled = true;
             // Opens the top stage.
             GameObject.Find("top1").GetComponent<BoxCollider>().enabled = true;
             GameObject.Find("top1").GetComponent<Animator>().enabled = true;
@@ -528,6 +540,9 @@ public class potCrack_Drag : MonoBehaviour
             GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             iTween.MoveTo(GameObject.Find("okTop"), iTween.Hash("position", new Vector3(-1.41f, -1.1f, 0)));
             GameObject.Find("okTop").GetComponent<BoxCollider>().enabled = false;
+            isDrag = false;
+            GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("hand2").GetComponent<SpriteRenderer>().enabled = true;
             // The last finished item shows the next-step button. crack_main must be on the object
             // named "main".
             GameObject.Find("main").GetComponent<crack_main>().btn12.gameObject.SetActive(true);
@@ -545,10 +560,14 @@ public class potCrack_Drag : MonoBehaviour
             ActionUpEvent();
         }
 
-        // Every dragged item snaps back to where its press began. Drops that count are moved to
-        // their final place by the tweens queued with Invoke. is_old_position lives on the shared
-        // GameManager and is overwritten by each press, so only one drag at a time is supported.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        // An item whose press made no valid drop snaps back to where its press began. Drops that
+        // count stay and are moved to their final place by the tweens queued with Invoke.
+        // is_old_position lives on the shared GameManager and is overwritten by each press, so only
+        // one drag at a time is supported.
+        if (isDrag)
+        {
+            gameObject.transform.position = GameManager.Instance.is_old_position;
+        }
     }//..end drag..
 
     /// <summary>

@@ -12,11 +12,11 @@ public class CrackSceneTests
         }
     }
 
-    static void PasteAndDry(string ok)
+    static void PasteAndDry(string ok, int hold = 126)
     {
         Player.Drag("paste1", 0.5f, 0.5f);
         Player.Wait(6);
-        Player.Drag("dryer", 0.5f, -1, 126);
+        Player.Drag("dryer", 0.5f, -1, hold);
         Player.Wait(1);
         Player.Tap(ok, 1);
         Player.Wait(1);
@@ -56,6 +56,24 @@ public class CrackSceneTests
         Assert.False(Engine.Press("cup2"));
         Assert.False(Engine.Press("paste1"));
         Assert.False(Engine.Press("okCup"));
+    }
+
+    [Fact]
+    public void ADryerHeldOnDriesNoStageBeforeItsPasteAndADriedStageNeverAgain()
+    {
+        Player.Start("CrackScene");
+        Place("cup1", "cup2", "cup3");
+        PasteAndDry("okCup", 300);
+        Assert.True(Player.Sprite("plate1").enabled);
+        Assert.False(Player.Sprite("okPlate").enabled);
+        Place("plate1", "plate2");
+        PasteAndDry("okPlate");
+        Place("k1", "k2");
+        PasteAndDry("KnifeOk");
+        Place("top1", "top2", "top3");
+        PasteAndDry("okTop", 300);
+        Player.Drag("dryer", 0.5f, -1, 10);
+        Assert.False(Engine.Press("okTop"));
     }
 
     [Fact]

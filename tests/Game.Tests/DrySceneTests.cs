@@ -24,6 +24,8 @@ public class DrySceneTests
     {
         Player.Start("DryScene");
         Play();
+        Engine.Flush();
+        Assert.DoesNotMatch(@"sound click1 played\s+\(the same again", Player.printed.ToString());
         foreach (var mark in new[] { "glassd1", "cupd1", "greend1", "plated1", "potd1", "potCoverd1", "frypand1", "panCoverd1" })
             Assert.False(Player.Sprite(mark).enabled, mark + " is still shown");
         Assert.True(Player.Sprite("glassd2").color.a <= 0 && Player.Sprite("cupd2").color.a <= 0);

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -11,6 +12,10 @@ public class KitchenCrackTests
         Player.Start("KitchenCrack");
         Assert.False(Engine.Click("CrackNext"));
         Play();
+        Engine.Flush();
+        for (int crack = 1; crack <= 7; crack++)
+            Assert.Single(Regex.Matches(Player.printed.ToString(), "particles Gud" + crack + " played"));
+        Assert.Equal(4, Regex.Matches(Player.printed.ToString(), "sound click1 played").Count);
         Assert.False(Player.Sprite("7").enabled);
         Assert.False(Player.Sprite("machine").enabled);
         Player.Click("CrackNext");
