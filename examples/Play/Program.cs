@@ -43,7 +43,7 @@ static void Run(string command, string name, string[] words)
             if (!Engine.Click(name)) Engine.Print("click " + name + ": reached nothing");
             break;
         case "wait":
-            Engine.Frames((int)Math.Round(float.Parse(words[1]) * 60));
+            Engine.Wait(float.Parse(words[1]));
             break;
         case "show":
             Engine.Print(Show(name));

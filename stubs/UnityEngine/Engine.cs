@@ -87,6 +87,9 @@ namespace UnityEngine
             for (int i = 0; i < count; i++) Frame();
         }
 
+        /// <summary>The frames of that many seconds.</summary>
+        public static void Wait(float seconds) => Frames((int)Math.Round(seconds / FrameTime));
+
         /// <summary>
         /// Reaches one object only: active, inside the main camera's view, with an enabled BoxCollider or
         /// BoxCollider2D, in the frame that the press takes (after the behaviours not yet started have started).

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -39,7 +38,7 @@ static class Player
 
     public static void Click(string name) => Assert.True(Engine.Click(name), name + " is not shown");
 
-    public static void Wait(float seconds) => Engine.Frames((int)Math.Round(seconds * 60));
+    public static void Wait(float seconds) => Engine.Wait(seconds);
 
     public static void NoErrorPrinted() => Assert.DoesNotContain("\nerror", "\n" + printed);
 
